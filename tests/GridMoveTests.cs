@@ -6,6 +6,12 @@ public class GridMoveTests : EngineTest
 {
     private static Transform Mover => Live<GridMove>().Single().transform;
 
+    private static void Build(Orientation orientation, bool diagonals)
+    {
+        Scenes.Grid(orientation, diagonals);
+        Frames(1);
+    }
+
     /// <summary>Holds the axes until the step has begun, lets go, then runs the frames.</summary>
     private static void Step(float horizontal, float vertical, int frames)
     {
@@ -20,8 +26,7 @@ public class GridMoveTests : EngineTest
     [Fact]
     public void InputMovesOneGridStepAndTurnsTowardsIt()
     {
-        Scenes.Grid(Orientation.Horizontal, false);
-        Frames(1);
+        Build(Orientation.Horizontal, false);
         Step(1, 0, 70);
         Assert.Equal(new Vector3(1, 0, 0), Mover.position);
         Assert.Equal(new Vector3(1, 0, 0), Mover.forward);
@@ -32,8 +37,7 @@ public class GridMoveTests : EngineTest
     [InlineData(1f, 1f, 0f, 1f)]
     public void WithoutDiagonalsTheStrongerAxisAloneMovesAndATieGoesVertical(float horizontal, float vertical, float x, float z)
     {
-        Scenes.Grid(Orientation.Horizontal, false);
-        Frames(1);
+        Build(Orientation.Horizontal, false);
         Step(horizontal, vertical, 70);
         Assert.Equal(new Vector3(x, 0, z), Mover.position);
     }
@@ -41,8 +45,7 @@ public class GridMoveTests : EngineTest
     [Fact]
     public void VerticalOrientationStepsInXAndY()
     {
-        Scenes.Grid(Orientation.Vertical, false);
-        Frames(1);
+        Build(Orientation.Vertical, false);
         Step(0, 1, 70);
         Assert.Equal(new Vector3(0, 1, 0), Mover.position);
     }
@@ -50,8 +53,7 @@ public class GridMoveTests : EngineTest
     [Fact]
     public void ACorrectedDiagonalStepIsSlowedBy0_7071()
     {
-        Scenes.Grid(Orientation.Horizontal, true);
-        Frames(1);
+        Build(Orientation.Horizontal, true);
         Step(1, 1, 60);
         Assert.InRange(Mover.position.x, 0.70f, 0.74f);
         Frames(30);
