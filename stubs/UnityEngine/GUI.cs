@@ -50,7 +50,8 @@ namespace UnityEngine
 
         public static int Toolbar(Rect position, int selected, string[] texts)
         {
-            int picked = (int)(Take() ?? selected);
+            // A pick beside the entries is a click beside the toolbar: nothing changes.
+            int picked = Take() is float used && used >= 0 && used < texts.Length ? (int)used : selected;
             changed |= picked != selected;
             Add("Toolbar", string.Join("|", texts), position, picked);
             return picked;
