@@ -55,30 +55,34 @@ public class CarTests : EngineTest
         Assert.Equal(new[] { "Chrome", "Chrome" }, PartMaterials);
     }
 
-    [Fact]
-    public void MaterialPickerWrapsAroundBothWays()
+    [Theory]
+    [InlineData("Rebel")]
+    [InlineData("Sportscar")]
+    public void MaterialPickerWrapsAroundBothWays(string car)
     {
-        PlayerPrefs.SetInt("MatNumberSportscar", 3);
-        Scenes.Car("Sportscar", false);
+        PlayerPrefs.SetInt("MatNumber" + car, 3);
+        Scenes.Car(car, false);
         Frames(1);
-        Assert.Equal(new[] { "Matte" }, PartMaterials);
+        Assert.Equal(new[] { "Matte" }, PartMaterials.Distinct());
 
         Use(">");
-        Assert.Equal(0, PlayerPrefs.GetInt("MatNumberSportscar", -1));
+        Assert.Equal(0, PlayerPrefs.GetInt("MatNumber" + car, -1));
         Use("<");
-        Assert.Equal(3, PlayerPrefs.GetInt("MatNumberSportscar", -1));
+        Assert.Equal(3, PlayerPrefs.GetInt("MatNumber" + car, -1));
     }
 
-    [Fact]
-    public void RaceSceneAppliesTheMaterialThatTheGarageSaved()
+    [Theory]
+    [InlineData("Rebel")]
+    [InlineData("Sportscar")]
+    public void RaceSceneAppliesTheMaterialThatTheGarageSaved(string car)
     {
-        Scenes.Car("Rebel", false);
+        Scenes.Car(car, false);
         Frames(1);
         Use(">");
         Use(">");
 
-        Scenes.Car("Rebel", true);
+        Scenes.Car(car, true);
         Frames(1);
-        Assert.Equal(new[] { "Carbon", "Carbon" }, PartMaterials);
+        Assert.Equal(new[] { "Carbon" }, PartMaterials.Distinct());
     }
 }

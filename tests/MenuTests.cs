@@ -36,19 +36,21 @@ public class MenuTests : EngineTest
         Assert.False(Live<CWSBadge>().Single().enabled);
     }
 
-    [Fact]
-    public void EliminationMenuSavesTheModeAndClassAndHandsOverToTheTrackPicker()
+    [Theory]
+    [InlineData("EVERY LAP ELIM", "EveryLapElim")]
+    [InlineData("TIMED ELIM", "TimedElim")]
+    public void EliminationMenuSavesTheModeAndClassAndHandsOverToTheTrackPicker(string button, string mode)
     {
         Scenes.Menu(true);
         Frames(1);
         Use("D|C|B|A", 1);
-        Use("TIMED ELIM");
-        Assert.Equal("TimedElim", PlayerPrefs.GetString("elimModePref"));
+        Use(button);
+        Assert.Equal(mode, PlayerPrefs.GetString("elimModePref"));
         Assert.Equal(1, PlayerPrefs.GetInt("difficultyPrefs", -1));
 
         Frames(1);
         Assert.Equal("Select Race", GUI.controls[0].text);
-        Assert.DoesNotContain(GUI.controls, c => c.text == "TIMED ELIM");
+        Assert.DoesNotContain(GUI.controls, c => c.text == button);
     }
 
     [Theory]
@@ -92,18 +94,26 @@ public class MenuTests : EngineTest
         Assert.Empty(Live<AutoFade>());
     }
 
-    [Fact]
-    public void FailedDownloadStillFadesAndLoadsTheLevel()
+    [Theory]
+    [InlineData(0, "XSR_Normal")]
+    [InlineData(1, "XSR_Reverse")]
+    [InlineData(2, "XSR_Normal_Night")]
+    [InlineData(3, "XSR_Reverse_Night")]
+    [InlineData(4, "XSR_L2_Normal")]
+    [InlineData(5, "XSR_L2_Reverse")]
+    [InlineData(6, "XSR_L3_Normal")]
+    [InlineData(7, "XSR_L3_Reverse")]
+    public void EachThumbnailLoadsItsOwnLevelAndAFailedDownloadStillFadesAndLoadsIt(int thumbnail, string level)
     {
         OpenTrackPicker();
-        Use("");
+        Use("", skip: thumbnail);
         Frames(2);
         Assert.Equal("", Progress);
         Assert.Single(Values("Texture"));
         Assert.Null(Application.loadedLevelName);
 
         Frames(65);
-        Assert.Equal("XSR_Normal", Application.loadedLevelName);
+        Assert.Equal(level, Application.loadedLevelName);
     }
 
     [Fact]
