@@ -1,13 +1,13 @@
 /// <summary>
-/// Paints this car's body at scene start from its saved colour, falling back to white when nothing
-/// was saved.
+/// Paints this car's body at scene start from its saved colour, falling back to the garage script's
+/// colour when nothing was saved.
 /// </summary>
 public class CarColorGallardoGame : UnityEngine.MonoBehaviour
 {
 	
 	public float redColorGallardo = 1f;
-	public float greenColorGallardo = 1f;
-	public float blueColorGallardo = 1f;
+	public float greenColorGallardo = 0.2635f;
+	public float blueColorGallardo = 0.02f;
 	private float redColorGallardoPrefs;
 	private float greenColorGallardoPrefs;
 	private float blueColorGallardoPrefs;
@@ -16,11 +16,11 @@ public class CarColorGallardoGame : UnityEngine.MonoBehaviour
 	void Start()
 	{
 		
-		// Fallbacks of 1 on all three channels must match the field initialisers, so an unsaved
-		// car stays plain white under its texture.
+		// Each fallback must match the field initialiser and the garage script's fallback, or an
+		// unsaved car changes colour between scenes.
 		redColorGallardoPrefs = UnityEngine.PlayerPrefs.GetFloat("redColorGallardo", 1);
-		greenColorGallardoPrefs = UnityEngine.PlayerPrefs.GetFloat("greenColorGallardo", 1);
-		blueColorGallardoPrefs = UnityEngine.PlayerPrefs.GetFloat("blueColorGallardo", 1);
+		greenColorGallardoPrefs = UnityEngine.PlayerPrefs.GetFloat("greenColorGallardo", 0.2635f);
+		blueColorGallardoPrefs = UnityEngine.PlayerPrefs.GetFloat("blueColorGallardo", 0.02f);
 		
 		redColorGallardo = redColorGallardoPrefs;
 		greenColorGallardo = greenColorGallardoPrefs;
