@@ -68,6 +68,7 @@ public class SceneSelect : MonoBehaviour
             // On failure the scene is still loaded by name, so it only opens if it is available
             // without the bundle.
             progressText.text = string.Empty;
+            download.Dispose();
             AutoFade.LoadLevelFade(level, 1, 0.2f, Color.black);
             yield break;
         }
@@ -76,6 +77,7 @@ public class SceneSelect : MonoBehaviour
         // Reading assetBundle loads the bundle. This must happen before the level load so the
         // streamed scene can be found by name.
         bundle = download.assetBundle;
+        download.Dispose();
         AutoFade.LoadLevelFade(level, 1, 0.2f, Color.black);
 
     }

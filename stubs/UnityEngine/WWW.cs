@@ -16,14 +16,14 @@ namespace UnityEngine
     /// sent at bytesPerSecond of game time, so progress climbs over frames. No folder or no file ends
     /// the download with error set. A URL and version fetched before comes back done at once.
     /// </summary>
-    public class WWW
+    public class WWW : IDisposable
     {
         public static string bundleFolder = Environment.GetEnvironmentVariable("BUNDLE_FOLDER");
         public const int bytesPerSecond = 256;
         internal static readonly HashSet<string> cache = new HashSet<string>();
 
         private readonly string cacheKey;
-        private readonly byte[] bytes;
+        private byte[] bytes;
         private readonly double started;
 
         private WWW(string url, int version)
@@ -56,5 +56,8 @@ namespace UnityEngine
         }
 
         public AssetBundle assetBundle => error == null && isDone ? new AssetBundle(bytes) : null;
+
+        /// <summary>Releases the downloaded bytes; a bundle already taken from assetBundle stays.</summary>
+        public void Dispose() => bytes = null;
     }
 }
